@@ -118,7 +118,16 @@ namespace first_project
                     serialPort1.Parity = Parity.None;
                     serialPort1.PortName = this.串口选择.Text.ToString();
 
-                    serialPort1.Open();//打开串口
+                    try
+                    {
+                        serialPort1.Open();//打开串口
+                    }
+                    catch (Exception ex)
+                    {
+                        // A port that is in use or gone cannot be opened: say why and stay closed.
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                     打开串口.Text = "关闭串口";
                     // Group buttons and checkboxes stay disabled until the port is open, so
                     // operator clicks cannot reach Write while it is closed.

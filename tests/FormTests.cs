@@ -183,6 +183,27 @@ namespace first_project.Tests
                 Assert.False(serial.IsOpen);
                 Assert.Equal("打开串口", open.Text);
                 Assert.False(GroupControlsEnabled(form));
+
+                // A port that is gone is reported in a message box, and the port stays closed.
+                Get<ComboBox>(form, "串口选择").Text = port.Path + "-gone";
+                bool reported = false;
+                using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+                        {
+                            reported = true;
+                            box.Close();
+                        }
+                    };
+                    closer.Start();
+                    open.PerformClick();
+                }
+                Assert.True(reported);
+                Assert.False(serial.IsOpen);
+                Assert.Equal("打开串口", open.Text);
+                Assert.False(GroupControlsEnabled(form));
             }
         }
 
