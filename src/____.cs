@@ -36,9 +36,8 @@ namespace first_project
 
             // The port starts closed, so group buttons and checkboxes start disabled.
             ALL_Disable();
-            // serialPort1_DataReceived runs on a thread-pool thread and sets richTextBox1.Text
-            // directly. This turns off the check that would otherwise throw
-            // InvalidOperationException for that cross-thread access when a debugger is attached.
+            // serialPort1_DataReceived runs on a thread-pool thread; it hands richTextBox1's text to
+            // the window's own thread with BeginInvoke. The cross-thread check stays off as before.
             Control.CheckForIllegalCrossThreadCalls = false;
 
             // Every output of every group starts off.
@@ -156,13 +155,21 @@ namespace first_project
 
             // Caps the read at the 138-byte buffer. Any bytes beyond that are not read in this
             // call.
-            data_count = Math.Min(serialPort1.BytesToRead, data.Length);
-            serialPort1.Read(data, 0, data_count);     //将数据读入数据包
+            try
+            {
+                data_count = Math.Min(serialPort1.BytesToRead, data.Length);
+                serialPort1.Read(data, 0, data_count);     //将数据读入数据包
+            }
+            catch (InvalidOperationException)
+            {
+                // The port was closed during the wait; there is nothing left to read.
+                return;
+            }
 
             data_hex = ToHexString(data, data_count); //转换成16进制数据，方便显示
 
             // Replaces rather than appends, so the box shows only the latest burst.
-            richTextBox1.Text = data_hex;
+            richTextBox1.BeginInvoke(new Action(() => richTextBox1.Text = data_hex));
         }
 
 

@@ -106,14 +106,38 @@ namespace first_project.Tests
                 new[] { typeof(SerialDataReceivedEventArgs) }, null).Invoke(port, new[] { args });
         }
 
+        /// <summary>
+        /// Raises DataReceived on a worker thread, as the runtime does, while the window's thread
+        /// runs its messages, and gives what the handler threw.
+        /// </summary>
+        static Exception RaiseOnWorker(SerialPort serial, Action whileWaiting = null)
+        {
+            Exception thrown = null;
+            Thread worker = new Thread(() => { try { RaiseDataReceived(serial); } catch (Exception ex) { thrown = ex; } });
+            worker.Start();
+            whileWaiting?.Invoke();
+            while (!worker.Join(10))
+                Application.DoEvents();
+            Application.DoEvents();
+            return thrown;
+        }
+
         static string BoardSends(VirtualPort port, 四度风云 form, byte[] bytes)
         {
             SerialPort serial = PortOf(form);
+            RichTextBox box = Get<RichTextBox>(form, "richTextBox1");
+            int shownOn = 0;
+            EventHandler changed = (s, e) => shownOn = Thread.CurrentThread.ManagedThreadId;
             port.Board.Write(bytes, 0, bytes.Length);
             for (int i = 0; i < 100 && serial.BytesToRead < bytes.Length; i++)
                 Thread.Sleep(20);
-            RaiseDataReceived(serial);
-            return Get<RichTextBox>(form, "richTextBox1").Text;
+            box.TextChanged += changed;
+            Assert.Null(RaiseOnWorker(serial));
+            for (int i = 0; i < 100 && shownOn == 0; i++)
+                Application.DoEvents();
+            box.TextChanged -= changed;
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, shownOn);
+            return box.Text;
         }
 
         [Fact]
@@ -269,6 +293,11 @@ namespace first_project.Tests
 
                 string shown = BoardSends(port, form, Enumerable.Range(0, 150).Select(i => (byte)i).ToArray());
                 Assert.Equal(四度风云.ToHexString(Enumerable.Range(0, 138).Select(i => (byte)i).ToArray(), 138), shown);
+
+                // The operator closes the port while the handler waits for the rest of a reply.
+                port.Board.Write(new byte[] { 0xAA }, 0, 1);
+                Assert.Null(RaiseOnWorker(PortOf(form), () => { Thread.Sleep(30); open.PerformClick(); }));
+                Assert.Equal(shown, Get<RichTextBox>(form, "richTextBox1").Text);
             }
         }
     }
