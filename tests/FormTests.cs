@@ -133,8 +133,6 @@ namespace first_project.Tests
                 Thread.Sleep(20);
             box.TextChanged += changed;
             Assert.Null(RaiseOnWorker(serial));
-            for (int i = 0; i < 100 && shownOn == 0; i++)
-                Application.DoEvents();
             box.TextChanged -= changed;
             Assert.Equal(Thread.CurrentThread.ManagedThreadId, shownOn);
             return box.Text;
