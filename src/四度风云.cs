@@ -499,28 +499,27 @@ namespace first_project
         /// </summary>
         private void Open_Switch(byte num)
         {
-            byte nn;
-            nn = 0;
+            byte check;
+            check = 0;
 
             // Acts only while D_Check is 1. While Change_Clo restores a group, this returns
             // without sending or saving.
             if (D_Check == 1)
             {              
-                nn ^= 0x09;
-                nn ^= 0x01;
+                check ^= 0x09;
+                check ^= 0x01;
                 // Channel = (Switch_Choose - 1) * 10 + num, from 1 to 100, which fits a byte. The
                 // check byte is 0x09 XOR command XOR channel. For group 2, output 3 the channel is
                 // 13 (0x0D) and the check is 0x09 ^ 0x01 ^ 0x0D = 0x05.
-                nn ^= (byte)(num + (Switch_Choose * 10) - 10);
+                check ^= (byte)(num + (Switch_Choose * 10) - 10);
 
                 // Nine bytes: 0xEE, 0x09, command 0x01 for on, channel, check byte, then a fixed
                 // four-byte tail. Group 2, output 3 gives EE 09 01 0D 05 FF FC FF FF.
-                byte[] shell =new byte[9]{ 0xEE, 0x09, 0x01, 0x00, 0x00, 0xFF, 0xFC, 0xFF, 0xFF };
-                shell[3] = (byte)(num + (Switch_Choose * 10) - 10);
-                shell[4] = nn;
-                byte[] buffer = shell;
+                byte[] frame =new byte[9]{ 0xEE, 0x09, 0x01, 0x00, 0x00, 0xFF, 0xFC, 0xFF, 0xFF };
+                frame[3] = (byte)(num + (Switch_Choose * 10) - 10);
+                frame[4] = check;
 
-                serialPort1.Write(buffer, 0, 9);
+                serialPort1.Write(frame, 0, frame.Length);
 
                 // This is channel - 1, the same index Change_Clo reads, so group 2, output 3 lands
                 // at 12. It is written only after Write returns, so if Write throws, the stored
@@ -534,24 +533,23 @@ namespace first_project
         /// </summary>
         private void Close_Switch(byte num)
         {
-            byte nn;
-            nn = 0;
+            byte check;
+            check = 0;
             if (D_Check == 1)
             {
-                nn ^= 0x09;
-                nn ^= 0x02;
+                check ^= 0x09;
+                check ^= 0x02;
                 // Same channel and check rule as Open_Switch, with command 0x02. Group 2, output 3
                 // gives 0x09 ^ 0x02 ^ 0x0D = 0x06.
-                nn ^= (byte)(num + (Switch_Choose * 10) - 10);
+                check ^= (byte)(num + (Switch_Choose * 10) - 10);
 
                 // Only byte 2 and the check byte differ from the on frame: EE 09 02 0D 06 FF FC FF
                 // FF for group 2, output 3.
-                byte[] shell = new byte[9] { 0xEE, 0x09, 0x02, 0x00, 0x00, 0xFF, 0xFC, 0xFF, 0xFF };
-                shell[3] = (byte)(num + (Switch_Choose * 10) - 10);
-                shell[4] = nn;
-                byte[] buffer = shell;
+                byte[] frame = new byte[9] { 0xEE, 0x09, 0x02, 0x00, 0x00, 0xFF, 0xFC, 0xFF, 0xFF };
+                frame[3] = (byte)(num + (Switch_Choose * 10) - 10);
+                frame[4] = check;
 
-                serialPort1.Write(buffer, 0, 9);
+                serialPort1.Write(frame, 0, frame.Length);
                 Save_State[num + ((Switch_Choose - 1) * 10) - 1] = 0;
             }
         }       
