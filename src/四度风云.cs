@@ -41,7 +41,7 @@ namespace first_project
             Control.CheckForIllegalCrossThreadCalls = false;
 
             // Every output of every group starts off.
-            for (byte i = 0; i < 100; i++)
+            for (byte i = 0; i < Save_State.Length; i++)
                 Save_State[i] = 0;
 
         }
@@ -115,7 +115,7 @@ namespace first_project
                     // while the port is closed, which this branch ensures.
                     serialPort1.BaudRate = 115200;
                     serialPort1.Parity = Parity.None;
-                    serialPort1.PortName = this.串口选择.Text.ToString();
+                    serialPort1.PortName = this.串口选择.Text;
 
                     try
                     {
